@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+
+namespace K8074.NET
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Must run before any form is created for visual styles to apply.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
