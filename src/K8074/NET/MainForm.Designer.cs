@@ -89,7 +89,6 @@ namespace K8074.NET
             // 
             // btnDisconnect
             // 
-            this.btnDisconnect.Enabled = false;
             this.btnDisconnect.Location = new System.Drawing.Point(153, 18);
             this.btnDisconnect.Name = "btnDisconnect";
             this.btnDisconnect.Size = new System.Drawing.Size(71, 23);
