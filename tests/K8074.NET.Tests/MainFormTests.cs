@@ -127,6 +127,12 @@ namespace K8074.NET.Tests
                 .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
         }
 
+        [DllImport("K8074.dll")]
+        private static extern int OpenDevice(string portName);
+
+        [DllImport("K8074.dll")]
+        private static extern void CloseDevice(int deviceId);
+
         [DllImport("libc")]
         private static extern int readlink(string path, byte[] buffer, int size);
 
@@ -200,6 +206,21 @@ namespace K8074.NET.Tests
         {
             Run(() => Connect(port));
             Assert.Equal(0, OpenPorts());
+        }
+
+        [Fact]
+        public void ClosingTheWindowAfterDisconnectLeavesAHandleOpenedSinceAlone()
+        {
+            int other = 0;
+            Run(() =>
+            {
+                Connect(port);
+                Button("btnDisconnect").PerformClick();
+                other = OpenDevice(port);
+            });
+            int open = OpenPorts();
+            CloseDevice(other);
+            Assert.Equal(1, open);
         }
 
         [Theory]

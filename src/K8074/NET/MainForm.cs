@@ -58,6 +58,7 @@ namespace K8074.NET
         private void btnDisconnect_Click(object sender, EventArgs e)
         {
             K8074Native.CloseDevice(m_device);
+            m_device = 0;
             updateConnectionState(false);
         }
 
