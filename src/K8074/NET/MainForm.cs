@@ -145,12 +145,12 @@ namespace K8074.NET
         private void btnSetAll_Click(object sender, EventArgs e)
         {
             // One bit per relay: 0xFF switches all eight on, 0x00 below switches all off.
-            K8074Native.SendByte(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), Convert.ToByte(0xff));
+            K8074Native.SendByte(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), 0xff);
         }
 
         private void btnClearAll_Click(object sender, EventArgs e)
         {
-            K8074Native.SendByte(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), Convert.ToByte(0x00));
+            K8074Native.SendByte(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), 0x00);
         }
 
         private void btnToggleClick(object sender, EventArgs e)
@@ -195,7 +195,7 @@ namespace K8074.NET
         private void TimerMom_Tick(object sender, EventArgs e)
         {
             // The relay is encoded as 0x30 plus its number, so relay 3 gives 0x33.
-            K8074Native.SendCommand(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), Convert.ToByte(0x50), Convert.ToByte(0x30 + m_MomIdx));
+            K8074Native.SendCommand(m_device, Convert.ToByte(cbAddress.SelectedIndex + 1), 0x50, Convert.ToByte(0x30 + m_MomIdx));
         }
 
         private void btnReset_Click(object sender, EventArgs e)
